@@ -1,4 +1,4 @@
-// Does the engine's part: builds the scene win1_script expects, starts it, turns each argument into a click.
+// Does the engine's part: builds the scene, starts win1_script, turns each argument into a click.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

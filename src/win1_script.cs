@@ -20,7 +20,7 @@ public class win1_script : MonoBehaviour
     public GameObject[] games = new GameObject[6];
     public Button btn;
     
-    private int winNum;
+    private int winNum = -1;
     private GameObject winGame;
     public AudioSource butSound;
     public AudioClip[] soundsBut = new AudioClip[3];
@@ -69,9 +69,9 @@ public class win1_script : MonoBehaviour
             winGame.GetComponentInChildren<Transform>().Find("code").GetComponent<game4Script>().stopGame();
                 
         }
-        if (winNum != 0)
+        if (winNum != -1)
         {
-            winNum = 0;
+            winNum = -1;
         }
         game1Anim.SetBool("game1Show", false);
         winAnim.SetBool("win1Show", true);

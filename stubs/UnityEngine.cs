@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, only the members that src/ calls: no renderer, audio device or clock, so animator changes and sounds are printed.
+// Stand-in for the Unity engine, just the members src/ calls: no renderer, audio device or clock, so animator changes and sounds are printed.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ public class Object
         copy.transform.position = position;
         return copy;
     }
-    public static void Destroy(GameObject obj, float t) => obj.transform.SetParent(null);
+    public static void Destroy(GameObject obj, float t) => obj?.transform.SetParent(null);
 }
 
 public class GameObject : Object

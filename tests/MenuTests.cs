@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -12,8 +10,8 @@ public class MenuTests
     [Fact]
     public void StartShowsMainWindowWithSound()
     {
-        var output = new StringWriter();
-        Console.SetOut(output);
+        var output = new System.IO.StringWriter();
+        System.Console.SetOut(output);
         Scene.Click(m, "start");
         Assert.False(Shown(m.logo, "logoShow"));
         Assert.True(Shown(m.win1, "win1Show") && Shown(m.uperWin, "uperShow"));
@@ -41,12 +39,13 @@ public class MenuTests
     [Theory]
     [InlineData("menu0", "game4(Clone)", true)]
     [InlineData("menu5", "game1(Clone)", false)]
+    [InlineData("home", "none", false)]
     public void HomeClosesTheGame(string button, string game, bool stopped)
     {
         Scene.Click(m, button);
         var opened = m.game1.transform.Find(game);
         Scene.Click(m, "home");
-        Assert.Equal(stopped, opened.Find("code")?.GetComponent<game4Script>().enabled == false);
+        Assert.Equal(stopped, opened?.Find("code")?.GetComponent<game4Script>().enabled == false);
         Assert.Null(m.game1.transform.Find(game));
         Assert.False(Shown(m.game1, "game1Show"));
         Assert.True(Shown(m.win1, "win1Show"));
