@@ -1,4 +1,4 @@
-// Does the engine's part: builds the scene, starts win1_script, turns each argument into a click.
+// Does the engine's part: builds the scene, calls Start, turns each argument into a click.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -22,7 +22,7 @@ public static class Scene
         m.btn = NewButton("start");
         m.homeBut = NewButton("home");
         m.aboutBut = NewButton("about");
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < m.menuBut.Length; i++)
         {
             m.menuBut[i] = NewButton("menu" + i);
             m.games[i] = new GameObject("game" + (i + 1));
